@@ -449,6 +449,40 @@ namespace SharPointInventory
             return KiloBytes;
         }
 
+        //This method will return the size of a content database in Megabytes
+        public long GetContentDBSize(SPContentDatabase contentDatabase)
+        {
+            return ConvertBytestoMB(Convert.ToInt64(contentDatabase.DiskSizeRequired));
+        }
+
+        //This method will return the size of all documents in a web in Kilobytes
+        public double FindSizeOfDocumentsInWeb(SPWeb web)
+        {
+            double size = 0;
+            foreach (SPFile file in web.Files)
+            {
+                size += file.Length;
+            }
+            Stack<SPFolder> folders = new Stack<SPFolder>();
+            foreach (SPFolder folder in web.Folders)
+            {
+                folders.Push(folder);
+            }
+            while (folders.Count > 0)
+            {
+                SPFolder folder = folders.Pop();
+                foreach (SPFile file in folder.Files)
+                {
+                    size += file.Length;
+                }
+                foreach (SPFolder subFolder in folder.SubFolders)
+                {
+                    folders.Push(subFolder);
+                }
+            }
+            return size / 1024;
+        }
+
         //This method will convert number of bytes into Gigabytes
         public ulong ConvertBytestoGB(ulong bytes)
         {

@@ -673,7 +673,7 @@ namespace SharPointInventory
         /// report tables that were created in DoWork, so those tables must exist before this method
         /// is called.
         /// </summary>
-        private void ProcessandPopulateLargeObjectData(SPSiteCollection Sites)
+        private void ProcessandPopulateLargeFolderData(SPSiteCollection Sites)
         {
 
             // The whole scan runs with elevated privileges, so every site collection is read with
@@ -1512,6 +1512,25 @@ namespace SharPointInventory
             toolStripStatusLabel2.Text = "";
             dataGridSiteUsageSummary.DataSource = tableSiteUsage;
             dataGridPortalStats.DataSource = tablePortalUsageStats;
+
+            // The report tables are made by DoWork, so they are bound only once it has finished.
+            if (chkDisplayUnlimitedListVersions.Checked)
+                gridListVersionInfo.DataSource = tableListVersionInfo;
+
+
+            if (chkDisplayLargeLists.Checked)
+                gridLargeLists.DataSource = tableListLargeLists;
+
+            if (chkDisplayLargeACLS.Checked)
+                gridSiteswithLargeACLs.DataSource = tableSiteACLs;
+
+
+            if (chkDisplayTemplates.Checked)
+            {
+                gridListTemplates.DataSource = tableListTemplates;
+
+                gridCustomSiteSolutions.DataSource = tableSiteSolutions;
+            }
             timer1.Stop();
         }
 
@@ -1542,8 +1561,8 @@ namespace SharPointInventory
                 toolStripStatusLabel2.Text = "Loading ... Thanks for your patience";
                 try
                 {
-                    // RunWorkerAsync returns at once. The binding below therefore runs while
-                    // DoWork may still be filling these tables.
+                    // RunWorkerAsync returns at once. The report grids are bound in
+                    // backgroundWorker1_RunWorkerCompleted, once DoWork has filled their tables.
                     backgroundWorker1.RunWorkerAsync();
                     timer1.Start();
                 }
@@ -1562,24 +1581,6 @@ namespace SharPointInventory
                         PopulateUnGhostedPagesandCheckedOutFiles();
 
                     #region populate the other datagridview
-                    if (chkDisplayUnlimitedListVersions.Checked)
-                        gridListVersionInfo.DataSource = tableListVersionInfo;
-
-
-                    if (chkDisplayLargeLists.Checked)
-                        gridLargeLists.DataSource = tableListLargeLists;
-
-                    if (chkDisplayLargeACLS.Checked)
-                        gridSiteswithLargeACLs.DataSource = tableSiteACLs;
-
-
-                    if (chkDisplayTemplates.Checked)
-                    {
-                        gridListTemplates.DataSource = tableListTemplates;
-
-                        gridCustomSiteSolutions.DataSource = tableSiteSolutions;
-                    }
-
                     // Database details are rebuilt on every run, whichever report boxes are
                     // ticked.
                     tableDatabasesInfo = helper.CreateTabletoStoreDatabaseInfo();
@@ -1597,131 +1598,6 @@ namespace SharPointInventory
             else
             {
                 MessageBox.Show("Please select the Web Application to identify large objects");
-            }
-        }
-
-        private void gridSiteswithLargeACLs_MouseClick(object sender, MouseEventArgs e)
-        {
-            try
-            {
-
-                SPSecurity.CodeToRunElevated elevatedHelper = null;
-
-                // HitTest returns -1 when the click lands outside any data row, and nothing is
-                // done in that case.
-                Int32 rowIndex = gridSiteswithLargeACLs.HitTest(e.X, e.Y).RowIndex;
-
-                if (rowIndex != -1)
-                {
-                    // The detail list is cleared before a site is loaded, so it always shows a
-                    // single site's assignments.
-                    this.listUniqueACLs.Items.Clear();
-                    if (gridSiteswithLargeACLs.Rows[rowIndex].Cells[0].Value != null)
-                    {
-                        if (elevatedHelper == null)
-                         elevatedHelper = delegate
-                            {
-                                // The first cell of the clicked row is opened as a site URL. Its
-                                // root or addressed web is opened with OpenWeb.
-                                using (SPSite spSite = new SPSite(gridSiteswithLargeACLs.Rows[rowIndex].Cells[0].Value.ToString()))
-                                {
-
-                                    using (SPWeb spWeb = spSite.OpenWeb())
-                                    {
-                                        foreach (SPRoleAssignment spRoleAssignment in spWeb.RoleAssignments)
-                                        {
-                                            // unique ACL grants are excluded.
-                                            if (!spRoleAssignment.Member.IsDomainGroup)
-                                            {
-                                                StringBuilder sBRoleDefinitions = new StringBuilder();
-                                                StringBuilder sBUserNames = new StringBuilder();
-
-                                                foreach (SPRoleDefinition roleDefinition in spRoleAssignment.RoleDefinitionBindings)
-                                                {
-                                                    if (sBRoleDefinitions.Length > 0) sBRoleDefinitions.Append("|");
-
-                                                    sBRoleDefinitions.Append(roleDefinition.Name);
-                                                }
-
-                                                SPMember spListMember = spRoleAssignment.Member;
-
-                                                // The table is created fresh for each assignment, so
-                                                // names are de-duplicated only within one group or
-                                                // member.
-                                                Hashtable hTUserNameWoGroup = new Hashtable();
-
-                                                if (spListMember != null && spListMember is SPGroup)
-                                                {
-                                                    foreach (SPUser spUser in ((SPGroup)spRoleAssignment.Member).Users)
-
-                                                        if (!hTUserNameWoGroup.ContainsKey(spUser.Alerts.User.LoginName))
-                                                        {
-                                                            sBUserNames.AppendFormat("{0}, ", spUser.Alerts.User.LoginName);
-
-                                                            // add user to the hashtable.
-                                                            hTUserNameWoGroup.Add(spUser.Alerts.User.LoginName, null);
-
-                                                        }
-                                                }
-                                                else
-                                                {
-                                                    if (!hTUserNameWoGroup.ContainsKey(spListMember.Name))
-                                                    {
-                                                        sBUserNames.AppendFormat("{0}, ", spListMember.Name);
-
-                                                        // add user to the hashtable.
-                                                        hTUserNameWoGroup.Add(spListMember.Name, null);
-                                                    }
-                                                }
-                                                ListViewItem listItem4 = new ListViewItem(spListMember.Name);
-                                                if (spRoleAssignment.Member != null)
-                                                {
-                                                    if (spListMember != null && spListMember is SPGroup)
-                                                    {
-                                                        listItem4.SubItems.Add("Group");
-                                                    }
-                                                    else
-                                                        listItem4.SubItems.Add("User");
-                                                }
-                                                else
-                                                    listItem4.SubItems.Add("Unknown");
-                                                listItem4.SubItems.Add(sBRoleDefinitions.ToString());
-                                                listItem4.SubItems.Add(spRoleAssignment.ParentWeb.Url);
-                                                // ListViewItem.Group is the list view grouping, not
-                                                // a SharePoint group. User names go into the last
-                                                // column only when the item has been placed in a
-                                                // list view group.
-                                                if (listItem4.Group != null)
-                                                    listItem4.SubItems.Add(sBUserNames.ToString());
-                                                else
-                                                {
-                                                    listItem4.SubItems.Add(" ");
-                                                }
-                                                this.listUniqueACLs.Items.Add(listItem4);
-
-                                            }
-
-                                        }
-                                    }
-                                    spSite.Close();
-                                }
-                            };
-
-
-                        // The handler is the only caller of this delegate, and it runs the
-                        // delegate with elevated privileges so that every assignment on the site
-                        // can be read.
-                        SPSecurity.RunWithElevatedPrivileges(elevatedHelper);
-
-                    }
-
-                }
-            }
-            catch (Exception ex1)
-            {
-                ErrorLog(ex1.Message);
-
-                MessageBox.Show(ex1.Message);
             }
         }
     }

@@ -17,8 +17,6 @@ namespace SharPointInventory {
     public partial class MainForm : Form {
 
         #region Initialize methods and variables
-        private SPWebApplication webApp;
-        Common helper = new Common();
         List<string> unusedSolutions = new List<string>();
 
         /// <summary>
@@ -54,12 +52,9 @@ namespace SharPointInventory {
         /// Scans every site collection of the web application once. Each enabled checkbox adds rows
         /// to its own report table, and progress is reported after each site collection.
         /// </summary>
-        public void ProcessandPopulateLargeObjectData(object sender, ListView lv, string webAppUrl, TreeView tv) {
+        public void ProcessandPopulateLargeObjectData(Microsoft.SharePoint.Administration.SPSiteCollection Sites) {
             string objectList = "";
 
-            webApp = SPWebApplication.Lookup(new Uri(webAppUrl));
-
-            Microsoft.SharePoint.Administration.SPSiteCollection Sites = webApp.Sites;
             foreach (SPSite site in Sites) {
                 try {
                     long totalRecentMonth = 0;
@@ -358,7 +353,7 @@ namespace SharPointInventory {
         /// currently 0 are changed, so existing caps are left as they are.
         /// </summary>
         private void btnLimitVersions_Click(object sender, EventArgs e) {
-            foreach (DataGridViewRow row in gridLargeListsvsersioning.Rows) {
+            foreach (DataGridViewRow row in gridListVersionInfo.Rows) {
                 using (SPSite site = new SPSite(row.Cells["Site Url"].Value.ToString())) {
                     using (SPWeb web = site.OpenWeb()) {
                          try {
@@ -424,14 +419,14 @@ namespace SharPointInventory {
 
             // Sheet row 1 holds the headers, so grid row i - 1 is written to sheet row i + 1. If
             // the grid has no rows, not even the headers are written.
-            for (int i = 1; i < gridLargeListsvsersioning.Rows.Count + 1; i++) {
-                for (int j = 0; j < gridLargeListsvsersioning.Columns.Count; j++) {
+            for (int i = 1; i < gridListVersionInfo.Rows.Count + 1; i++) {
+                for (int j = 0; j < gridListVersionInfo.Columns.Count; j++) {
                     // Write Columns.
-                    heading = gridLargeListsvsersioning.Columns[j].HeaderText;
+                    heading = gridListVersionInfo.Columns[j].HeaderText;
                     ws.Cells[1, j + 1] = heading;
 
-                    if (gridLargeListsvsersioning.Rows[i - 1].Cells[j].Value != null)
-                        ws.Cells[i + 1, j + 1] = gridLargeListsvsersioning.Rows[i - 1].Cells[j].Value.ToString();
+                    if (gridListVersionInfo.Rows[i - 1].Cells[j].Value != null)
+                        ws.Cells[i + 1, j + 1] = gridListVersionInfo.Rows[i - 1].Cells[j].Value.ToString();
 
                 }
             }
@@ -457,14 +452,14 @@ namespace SharPointInventory {
             ws = (Worksheet)excel.Worksheets.Add(Type.Missing, last, 1, Type.Missing);
             ws.Name = "List Templates";
 
-            for (int i = 1; i < dataGridListtemplates.Rows.Count + 1; i++) {
-                for (int j = 0; j < dataGridListtemplates.Columns.Count; j++) {
+            for (int i = 1; i < gridListTemplates.Rows.Count + 1; i++) {
+                for (int j = 0; j < gridListTemplates.Columns.Count; j++) {
                     // Write Columns.
-                    heading = dataGridListtemplates.Columns[j].HeaderText;
+                    heading = gridListTemplates.Columns[j].HeaderText;
                     ws.Cells[1, j + 1] = heading;
 
-                    if (dataGridListtemplates.Rows[i - 1].Cells[j].Value != null)
-                        ws.Cells[i + 1, j + 1] = dataGridListtemplates.Rows[i - 1].Cells[j].Value.ToString();
+                    if (gridListTemplates.Rows[i - 1].Cells[j].Value != null)
+                        ws.Cells[i + 1, j + 1] = gridListTemplates.Rows[i - 1].Cells[j].Value.ToString();
                 }
             }
             
@@ -476,8 +471,8 @@ namespace SharPointInventory {
         /// still run.
         /// </summary>
         private void btnRemoveACLs_Click_1(object sender, EventArgs e) {
-            foreach (DataGridViewRow row in dataGridSolutionsRemove.Rows) {
-                string url = row.Cells["Site URL"].Value.ToString();
+            foreach (DataGridViewRow row in gridSiteswithLargeACLs.Rows) {
+                string url = row.Cells["Sites with large number of ACLs"].Value.ToString();
                 if (url == "")
                     continue;
 
@@ -518,45 +513,6 @@ namespace SharPointInventory {
         }
         #endregion
         #endregion
-        #endregion
-        #region Background worker
-        /// <summary>
-        /// Runs the scan for the currently selected tab on the background worker thread. Tab 0
-        /// builds the full inventory and tab 1 builds only the user-count report. Failures are
-        /// logged instead of being raised back to the worker.
-        /// </summary>
-        private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
-            try {
-
-                webApp = SPWebApplication.Lookup(new Uri(txtUrl.Text));
-               
-                    Microsoft.SharePoint.Administration.SPSiteCollection Sites = webApp.Sites;
-                    if (tabControl1.SelectedIndex == 0) {
-                        // Counts the site collections before processing so the progress percentage
-                        // has a total to divide by. Both counters are reset on each run.
-                        siteCount = 0;
-                        backgroundProcessCount = 0;
-                        foreach (SPSite site in Sites) {
-                            siteCount++;
-
-                        }
-                        ProcessandPopulateLargeObjectData(sender, listView1, txtUrl.Text, targetAudienceTree);
-                    }
-
-                    if (tabControl1.SelectedIndex == 1) {
-
-                        progressStatus = "Building the Inventory report for Site Collection Large ACLs.";
-                        PopulateACLInfoGrid(tableSiteACLs, txtUrl.Text);
-                    }
-                }
-                catch (SPException se) {
-                    ErrorLog("Error title - backgroundWorker1_DoWork - " + se.Message);
-                }
-                catch (Exception ex) {
-                    ErrorLog("Error title - backgroundWorker1_DoWork - " + ex.Message);
-                }
-            }
-
         #endregion
     }
 }

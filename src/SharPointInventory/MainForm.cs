@@ -38,6 +38,8 @@ namespace SharPointInventory
         DataTable tableSiteSolutions;
         DataTable tableListTemplates;
         DataTable tableSiteUsage;
+        DataTable tableLargeSharePointStorageInfo;
+        SPListItem item;
         DataColumn colUSite;
         DataColumn colUDiscussionStorage;
         DataColumn colUHits;
@@ -241,6 +243,7 @@ namespace SharPointInventory
         System.Windows.Forms.CheckBox chkDisplayLargeSites;
         System.Windows.Forms.CheckBox chkDisplayLargeACLS;
         System.Windows.Forms.CheckBox chkDisplayLargeLists;
+        System.Windows.Forms.CheckBox chkDisplayLargeSharePointFolders;
         System.Windows.Forms.CheckBox chkDisplayUnlimitedListVersions;
         System.Windows.Forms.CheckBox chkIdentifyUnGhostedPages;
         System.Windows.Forms.Button btnIdentifyLargeObjects;
