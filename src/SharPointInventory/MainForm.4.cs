@@ -49,7 +49,7 @@ namespace SharPointInventory {
         }
 
         /// <summary>
-        /// Scans every site collection of the web application once. Each enabled checkbox adds rows
+        /// Scans every site collection it is handed once. Each enabled checkbox adds rows
         /// to its own report table, and progress is reported after each site collection.
         /// </summary>
         public void ProcessandPopulateLargeObjectData(Microsoft.SharePoint.Administration.SPSiteCollection Sites) {
