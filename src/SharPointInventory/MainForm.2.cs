@@ -1338,6 +1338,7 @@ namespace SharPointInventory
                 // The large-lists table uses the same schema as the version table, which is why
                 // both are filled with the same column names.
                 tableListLargeLists = helper.CreateTabletoStoreListVersionInfo();
+                tableEmptyLists = helper.CreateTabletoStoreListVersionInfo();
                 tableSiteACLs = helper.CreateTabletoStoreSiteACLs();
                 tableSiteSolutions = helper.CreateTabletoStoreSiteSolutions();
                 tableListTemplates = helper.CreateTableToStoreListTemplates();
@@ -1519,7 +1520,10 @@ namespace SharPointInventory
 
 
             if (chkDisplayLargeLists.Checked)
+            {
                 gridLargeLists.DataSource = tableListLargeLists;
+                gridEmptyLists.DataSource = tableEmptyLists;
+            }
 
             if (chkDisplayLargeACLS.Checked)
                 gridSiteswithLargeACLs.DataSource = tableSiteACLs;

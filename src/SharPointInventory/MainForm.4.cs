@@ -186,6 +186,8 @@ namespace SharPointInventory {
                                     }
 
                                     if (chkDisplayLargeLists.Checked) {
+                                        if (list.ItemCount == 0 && (chkIncludeHiddenLargeList.Checked || !list.Hidden))
+                                            AddRowstoListTable(list, tableEmptyLists, objectList);
 
                                         // When the box is empty the threshold is 1999 items.
                                         // Because the comparison is >=, a list with exactly 1999
@@ -283,9 +285,10 @@ namespace SharPointInventory {
                 // Update UI
                 System.Threading.Thread.Sleep(60);
                 if (backgroundProcessCount <= siteCount) {
-                    // The percentage is the count of processed sites over the total less one. For
-                    // example, with 11 sites, the 5th report gives 5 * 100 / 10 = 50.
-                    backgroundWorker1.ReportProgress(backgroundProcessCount * 100 / (siteCount - 1));
+                    // The percentage is the count of processed sites over the total less one, or
+                    // over 1 when the scan covers a single site. For example, with 11 sites, the
+                    // 5th report gives 5 * 100 / 10 = 50.
+                    backgroundWorker1.ReportProgress(backgroundProcessCount * 100 / Math.Max(siteCount - 1, 1));
                     backgroundProcessCount = backgroundProcessCount + 1;
                 }
             }
@@ -305,6 +308,7 @@ namespace SharPointInventory {
 
             try {
                 rowIndex = gridSiteswithLargeACLs.CurrentCell.RowIndex;
+                listUniqueACLs.Items.Clear();
 
                 // The first cell of the clicked row holds the site collection URL.
                 using (SPSite site = new SPSite(gridSiteswithLargeACLs.Rows[rowIndex].Cells[0].Value.ToString())) {

@@ -33,6 +33,7 @@ namespace SharPointInventory
         DataTable tableSiteCollectionStorageInfo;
         DataTable tableListVersionInfo;
         DataTable tableListLargeLists;
+        DataTable tableEmptyLists;
         DataTable tableSiteACLs;
         DataTable tableDatabasesInfo;
         DataTable tableSiteSolutions;

@@ -45,6 +45,8 @@ namespace SharPointInventory.Tests
             Assert.DoesNotContain("Capped", versions);
             Assert.DoesNotContain("Hidden Versions", versions);
             Assert.Equal(new[] { "Big", "Medium" }, Col("gridLargeLists", "List Name"));
+            Assert.Equal(new[] { "Empty", "Sub Empty" }, Col("gridEmptyLists", "List Name"));
+            Assert.Equal(new[] { A, A + "/sub" }, Col("gridEmptyLists", "Site Url"));
             var acls = Col("gridSiteswithLargeACLs", "Sites with large number of ACLs");
             Assert.Contains(A, acls);
             Assert.DoesNotContain(B, acls);
@@ -89,6 +91,7 @@ namespace SharPointInventory.Tests
             Start();
             Enter("txtLargeACLs", "3");
             Scan("chkDisplayLargeACLS");
+            ClickRow("gridSiteswithLargeACLs", "Sites with large number of ACLs", "http://test/sites/r2");
             ClickRow("gridSiteswithLargeACLs", "Sites with large number of ACLs", A);
             Assert.Equal(new[] { "System Account", "Admin", "Ann", "Staff" }, Items("listUniqueACLs"));
         }
@@ -164,7 +167,7 @@ namespace SharPointInventory.Tests
         public void ExcelExportPrintsItsSheets()
         {
             Start();
-            Scan("chkDisplayUnlimitedListVersions", "chkDisplayTemplates");
+            Scan("chkDisplayUnlimitedListVersions", "chkDisplayLargeLists", "chkDisplayTemplates");
             var printed = new StringWriter();
             var console = Console.Out;
             Console.SetOut(printed);
@@ -174,6 +177,7 @@ namespace SharPointInventory.Tests
             Assert.Contains("List Name\tSite Url\t", text);
             Assert.Contains("Unlimited\t" + A + "\t", text);
             Assert.Contains("Empty Lists", text);
+            Assert.Contains("Sub Empty\t" + A + "/sub\t", text);
             Assert.Contains("List Templates", text);
             Assert.Contains("Tpl.stp\t" + A, text);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -30,6 +31,16 @@ namespace SharPointInventory.Tests
             Start(chooseApp: false);
             Press("btnIdentifyLargeObjects");
             Assert.Equal(new[] { "Please select the Web Application to identify large objects" }, Said);
+        }
+
+        [Fact]
+        public void ScanOfOneSiteCollectionBuildsItsTotals()
+        {
+            Start(chooseApp: false);
+            Choose("cbListWebApps", "Extranet");
+            Scan();
+            Assert.Empty(Said);
+            Assert.Equal("7", Col("dataGridPortalStats", "TotalVisits").Single());
         }
 
         [Fact]
