@@ -219,6 +219,7 @@ namespace SharPointInventory
                                 ErrorLog("Error occurred on PopulateACLInfoGrid - " + ex.Message + "\n" + "Unable to retrieve permissions info for the site" + spWeb.Url);
 
                             }
+                            spWeb.Dispose();
                         }
                         spSite.Close();
                         spSite.Dispose();
@@ -256,9 +257,9 @@ namespace SharPointInventory
         {
             if (cbListSiteCollections.SelectedItem != null)
             {
-                // An empty box defaults to 50 records. Text that is not a valid unsigned number
-                // makes Convert.ToUInt32 throw before the site is opened.
-                if (txtNoofRecords.Text == "") txtNoofRecords.Text = "50";
+                // An empty box defaults to 50 records, and so does text that is not a valid
+                // unsigned number.
+                if (!UInt32.TryParse(txtNoofRecords.Text, out _)) txtNoofRecords.Text = "50";
                 uint noOfRecords = Convert.ToUInt32(txtNoofRecords.Text);
                 // The site collection is opened from the combo box text and disposed when the
                 // handler ends.
@@ -291,13 +292,13 @@ namespace SharPointInventory
 
                         lblPrimaryAdmin.Text = site.Owner.LoginName;
                         // A missing secondary contact, or an error reading it, is ignored, and the
-                        // label keeps its earlier text.
+                        // label is cleared.
                         try
                         {
                             lblSecondaryAdmin.Text = site.SecondaryContact.LoginName;
                         }
                         catch
-                        { }
+                        { lblSecondaryAdmin.Text = ""; }
                         lblSiteCollectionHits.Text = site.Usage.Hits.ToString();
                         lblSiteCollectionVisits.Text = site.Usage.Visits.ToString();
                         lblSiteCollectionStorage.Text = site.Usage.Storage.ToString();
@@ -640,6 +641,7 @@ namespace SharPointInventory
 
         private int FindTotalSiteCountFromSelectedDatabases()
         {
+            siteCount = 0;
             foreach (SPContentDatabase db in webApp.ContentDatabases)
             {
 
@@ -650,7 +652,7 @@ namespace SharPointInventory
                     if (selectedDatabasesList.Contains(db.Name))
                     {
                         // Counts are added onto the current value of siteCount, so the result
-                        // includes whatever that field already held.
+                        // counts the selected databases from the 0 set above.
                         siteCount = siteCount + db.Sites.Count;
                     }
                 }
@@ -751,6 +753,7 @@ namespace SharPointInventory
                                     ErrorLog("Error occurred on PopulateACLInfoGrid - " + ex.Message + "\n" + "Unable to retrieve permissions info for the site" + spWeb.Url);
 
                                 }
+                                spWeb.Dispose();
                             }
                             #endregion
                         }
@@ -813,6 +816,7 @@ namespace SharPointInventory
                                         ErrorLog("Error occurred on FindLargeLists - " + ex.Message + "\n" + "Unable to retrieve item count for the list");
                                     }
                                 }
+                                web.Dispose();
                             }
                             #endregion
 
@@ -870,6 +874,7 @@ namespace SharPointInventory
                                         ErrorLog("Error occurred on FindLargeLists - " + ex.Message + "\n" + "Unable to retrieve item count for the list");
                                     }
                                 }
+                                web.Dispose();
                             }
                             #endregion
 
@@ -914,7 +919,7 @@ namespace SharPointInventory
                             row1["SiteCollection URL"] = site.Url;
                             row1["Hits"] = site.Usage.Hits;
                             row1["RecentDayHits"] = site.RecentDayHits;
-                            row1["RecentMonth"] = site.RecentMonthsHits;
+                            row1["Recent Month"] = site.RecentMonthsHits;
                             row1["Storage"] = site.Usage.Storage;
                             row1["Content Database"] = site.ContentDatabase.Name;
                             row1["Bandwidth"] = site.Usage.Bandwidth;
@@ -975,10 +980,6 @@ namespace SharPointInventory
                     {
                         #region Find Large Site Collections in the farm
                         DataRow newRow;
-                        // Hiding the usage grid here means the usage block above is skipped for
-                        // every later site in this run. Only sites processed before the first
-                        // large-site pass add usage rows.
-                        dataGridSiteUsageSummary.Visible = false;
                         newRow = tableSiteCollectionStorageInfo.NewRow();
                         newRow["Site URL"] = site.Url;
                         newRow["Quota Name"] = site.Quota.QuotaName;
@@ -998,7 +999,7 @@ namespace SharPointInventory
 
                         // If no size was entered before the run, "50" is used for every threshold
                         // below.
-                        if (LargeSiteSize == null) LargeSiteSize = "50";
+                        if (String.IsNullOrEmpty(LargeSiteSize)) LargeSiteSize = "50";
 
                         // DiskSizeRequired is divided by 1024 three times using integer
                         // arithmetic. A database under one GiB shows 0.
@@ -1018,10 +1019,10 @@ namespace SharPointInventory
                         {
                             newRow["StorageLimit Size In MB"] = "Unlimited";
                         }
-                        // Usage bandwidth is divided by 1024 twice with integer arithmetic, and
+                        // Usage storage is divided by 1024 twice with integer arithmetic, and
                         // the result fills this column. The sort in DoWork orders the result grid
                         // by this column.
-                        newRow["Total Size in MB"] = ((site.Usage.Bandwidth / 1024) / 1024);
+                        newRow["Total Size in MB"] = ((site.Usage.Storage / 1024) / 1024);
                         
                         tableSiteCollectionStorageInfo.Rows.Add(newRow);
                         #region Find Large Sites inside the site collection
@@ -1040,12 +1041,11 @@ namespace SharPointInventory
                                 PortalStatRow portalstatrow = new PortalStatRow(tablePortalUsageStats.NewRow());
                                 portalstatrow.SiteCollectionUrl = site.Url;
                                 
-                                // Site storage is divided by 1024, then 512 is added before the
-                                // second division by 1024, so the result is rounded to the nearest
+                                // 512 is added to the site storage before the division by 1024,
+                                // so the result is rounded to the nearest
                                 // whole unit rather than truncated. With long arithmetic,
-                                // 3,000,000 bytes gives 2929, then 3441, then 3. Despite the
-                                // property name, the value is in units of 1024 × 1024 bytes.
-                                portalstatrow.SizeInKB = (((site.Usage.Storage / 1024) + 512) / 1024);
+                                // 3,000,000 bytes gives 2930 KB.
+                                portalstatrow.SizeInKB = ((site.Usage.Storage + 512) / 1024);
                                 portalstatrow.NumFilesInQuotaMetrics = (webApp.GetStorageManagementMetrics(web)).NumFiles;
                                 
                                 portalstatrow.DocumentSizeInKB = helper.FindSizeOfDocumentsInWeb(web);
@@ -1156,8 +1156,8 @@ namespace SharPointInventory
                                                 {
                                                     SPQuery folderQuery = new SPQuery();
                                                     // This returns items in the list root whose
-                                                    // FSObjType is not 1.
-                                                    folderQuery.Query = "<Where><Neq> <FieldRef Name=\'FSObjType\' />" + "<Value Type =\'Lookup\'>1</Value></Neq></Where>";
+                                                    // FSObjType is 1, its folders.
+                                                    folderQuery.Query = "<Where><Eq> <FieldRef Name=\'FSObjType\' />" + "<Value Type =\'Lookup\'>1</Value></Eq></Where>";
                                                     folderQuery.Folder = list.RootFolder;
 
                                                     SPListItemCollection folderCollection = list.GetItems(folderQuery);
@@ -1172,10 +1172,10 @@ namespace SharPointInventory
                                                             SPQuery query = new SPQuery();
                                                             query.Query = "<Where><Neq> <FieldRef Name=\'FSObjType\' />" + "<Value Type =\'Lookup\'>1</Value></Neq></Where>";
 
-                                                            // The inner query is rooted at the parent folder of
-                                                            // each returned item. RecursiveAll makes it include
+                                                            // The inner query is rooted at each returned folder.
+                                                            // RecursiveAll makes it include
                                                             // items in every nested folder below it.
-                                                            query.Folder = folderItem.File.ParentFolder;
+                                                            query.Folder = folderItem.Folder;
                                                             query.ViewFields = "<FieldRef Name='File_x0020_Size' />";
                                                             query.ViewAttributes = "Scope='RecursiveAll'";
 
@@ -1235,7 +1235,7 @@ namespace SharPointInventory
                                                                 sfrow["List/Library Name"] = list.Title;
                                                                 sfrow["List/Library URL"] = list.DefaultViewUrl;
                                                                 sfrow["Type"] = "Folder";
-                                                                sfrow["Folder URL"] = folderItem.File.ParentFolder.Url;
+                                                                sfrow["Folder URL"] = folderItem.Folder.Url;
                                                                 // KB are divided by 1024, so a FolderSize of 2048 is
                                                                 // reported as 2.
                                                                 sfrow["Folder Size in MB"] = FolderSize / 1024;
@@ -1397,7 +1397,7 @@ namespace SharPointInventory
                 tableSiteUsage.Columns.Add(colUSite);
                 tableSiteUsage.Columns.Add(colUHits);
                 tableSiteUsage.Columns.Add(colURecentDayHits);
-                // This column is named "Recent Month", but the usage rows write to "RecentMonth".
+                // The usage rows write to this column as "Recent Month".
                 tableSiteUsage.Columns.Add(colURecentMonth);
                 tableSiteUsage.Columns.Add(colUStorage);
                 tableSiteUsage.Columns.Add(colUDatabase);

@@ -65,6 +65,7 @@ namespace SharPointInventory
                                 ErrorLog("Error event gridDatabasesInfo_MouseClick - " + ex.Message);
                             }
 
+                            web.Dispose();
                         }
                     }
                 }
@@ -136,9 +137,9 @@ namespace SharPointInventory
                 foreach (DataGridViewRow row in gridCustomizedPages.Rows)
                 {
                     string url = row.Cells["Url"].Value.ToString();
-                    using (SPSite site = new SPSite(url))
+                    try
                     {
-                        try
+                        using (SPSite site = new SPSite(url))
                         {
                             using (SPWeb web = site.OpenWeb())
                             {
@@ -182,15 +183,14 @@ namespace SharPointInventory
                                 }
                             }
                         }
-
-                        catch (SPException ex)
-                        {
-                            ErrorLog("Error Event btnBackupUnGhostedPages_Click - " + ex.Message);
-                        }
-                        catch (Exception ex)
-                        {
-                            ErrorLog("Error Event btnBackupUnGhostedPages_Click - " + ex.Message);
-                        }
+                    }
+                    catch (SPException ex)
+                    {
+                        ErrorLog("Error Event btnBackupUnGhostedPages_Click - " + ex.Message);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorLog("Error Event btnBackupUnGhostedPages_Click - " + ex.Message);
                     }
                 }
 
@@ -353,14 +353,16 @@ namespace SharPointInventory
                                     else
                                         file.CheckIn(checkinComment, SPCheckinType.OverwriteCheckIn);
                                 }
-                                catch (IOException)
+                                catch (IOException ex)
                                 {
+                                    ErrorLog("Error event btnForceCheckIn_Click - " + ex.Message);
+                                    throw;
                                 }
                             }
                         }
                     }
-                    // The IOException catch above swallows failures without a trace. Because of
-                    // that, this message does not prove that every document was checked in.
+                    // An IOException above is logged and, like any other failure, ends in the
+                    // catch below, so this message shows only when every document was checked in.
                     MessageBox.Show("Documents successfully Checked In");
                 }
 
@@ -404,14 +406,15 @@ namespace SharPointInventory
                                     SPFile file = web.GetFile(url);
                                     file.UndoCheckOut();
                                 }
-                                catch (IOException)
+                                catch (IOException ex)
                                 {
+                                    ErrorLog("Error event btnUnDoCheckOutFiles_Click - " + ex.Message);
+                                    throw;
                                 }
                             }
                         }
 
-                        // One message is shown per row. It is also shown when an IOException was
-                        // swallowed.
+                        // One message is shown per row whose check-out was undone.
                         MessageBox.Show("Un do documents check out successful");
 
                     }
@@ -706,7 +709,7 @@ namespace SharPointInventory
         }
 
         /// <summary>
-        /// The write lock is checked first, so a site that has both locks shows "Write Locked".
+        /// The read lock is checked first, so a site that has both locks shows "No Access to site".
         /// </summary>
         private void cblistSiteCollectionstoLock_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -715,10 +718,10 @@ namespace SharPointInventory
             {
                 using (SPSite site = new SPSite(cblistSiteCollectionstoLock.Text))
                 {
-                    if (site.WriteLocked)
-                        txtSiteLockStatus.Text = "Write Locked";
-                    else if (site.ReadLocked)
+                    if (site.ReadLocked)
                         txtSiteLockStatus.Text = "No Access to site";
+                    else if (site.WriteLocked)
+                        txtSiteLockStatus.Text = "Write Locked";
                     else if (site.ReadOnly)
                         txtSiteLockStatus.Text = "Read only lock";
                     else

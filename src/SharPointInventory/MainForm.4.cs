@@ -33,17 +33,18 @@ namespace SharPointInventory {
                     dr["Sites with large number of ACLs"] = rootWeb.Url;
                     dr["Total Unique Users or Groups"] = rootWeb.SiteUsers.Count;
                     tableSiteACLs.Rows.Add(dr);
-
-                    // The site collection is disposed as soon as its root web's user count has
-                    // been read.
-                    if (site != null) 
-                        site.Dispose();
                 }
                 catch (SPException se) {
                     ErrorLog("Error Module - PopulateACLInfoGrid - " + se.Message);
                 }
                 catch (Exception ex) {
                     ErrorLog("Error Module - PopulateACLInfoGrid - " + ex.Message);
+                }
+                finally {
+                    // The site collection is disposed as soon as its root web's user count has
+                    // been read.
+                    if (site != null) 
+                        site.Dispose();
                 }
             }
         }
@@ -100,8 +101,8 @@ namespace SharPointInventory {
 
                     if (chkDisplayLargeACLS.Checked) {
                         // A site collection is reported when its root web has more site users than
-                        // the number typed in the box.
-                        if (site.RootWeb.SiteUsers.Count > Convert.ToInt32(txtLargeACLs.Text)) {
+                        // the number typed in the box. A box without a number reports none.
+                        if (Int32.TryParse(txtLargeACLs.Text, out int largeACLs) && site.RootWeb.SiteUsers.Count > largeACLs) {
                             SPWeb rootWeb = site.RootWeb;
                             try {
                                 DataRow dr = tableSiteACLs.NewRow();
@@ -213,15 +214,15 @@ namespace SharPointInventory {
 
                             // Usage hits are summed across every web in the site collection. A row
                             // whose values cannot be converted is skipped rather than ending the
-                            // sum.
+                            // sum, and an empty (DBNull) cell is skipped alone.
                             DataTable dt = web.GetUsageData(SPUsageReportType.url, SPUsagePeriodType.lastMonth);
                             if (dt != null) {
                                 // Summing up the monthly hits
                                 foreach (DataRow row in dt.Rows) {
                                     try {
-                                        totalRecentMonth += Convert.ToInt64(row["Recent Month"]);
-                                        TotalrecentDayHits += Convert.ToInt64(row["Most Recent Day Hits"]);
-                                        totalHits += Convert.ToInt64(row["Total Hits"]);
+                                        if (row["Recent Month"] != DBNull.Value) totalRecentMonth += Convert.ToInt64(row["Recent Month"]);
+                                        if (row["Most Recent Day Hits"] != DBNull.Value) TotalrecentDayHits += Convert.ToInt64(row["Most Recent Day Hits"]);
+                                        if (row["Total Hits"] != DBNull.Value) totalHits += Convert.ToInt64(row["Total Hits"]);
                                     }
                                     catch { }
                                 }
@@ -270,16 +271,19 @@ namespace SharPointInventory {
 
                     progressStatus = "Processing Site Collection Data for -- " + site.Url + " -- and Databse - " + site.ContentDatabase.Name + " -->";
 
-                    // The site collection is closed and disposed once its rows and totals have
+                    // The site collection is closed once its rows and totals have
                     // been written.
                     site.Close();
-                    site.Dispose();
                 }
                 catch (SPException se) {
                     ErrorLog("Error Module ProcessandPopulateLargeObjectData - " + se.Message);
                 }
                 catch (Exception ex) {
                     ErrorLog("Error Module ProcessandPopulateLargeObjectData - " + ex.Message);
+                }
+                finally {
+                    // The site collection is disposed here, even when its scan failed.
+                    site.Dispose();
                 }
 
                 // Update UI
@@ -358,6 +362,8 @@ namespace SharPointInventory {
         /// </summary>
         private void btnLimitVersions_Click(object sender, EventArgs e) {
             foreach (DataGridViewRow row in gridListVersionInfo.Rows) {
+                if (row.Cells["Site Url"].Value == null)
+                    continue;
                 using (SPSite site = new SPSite(row.Cells["Site Url"].Value.ToString())) {
                     using (SPWeb web = site.OpenWeb()) {
                          try {
@@ -476,7 +482,7 @@ namespace SharPointInventory {
         /// </summary>
         private void btnRemoveACLs_Click_1(object sender, EventArgs e) {
             foreach (DataGridViewRow row in gridSiteswithLargeACLs.Rows) {
-                string url = row.Cells["Sites with large number of ACLs"].Value.ToString();
+                string url = Convert.ToString(row.Cells["Sites with large number of ACLs"].Value);
                 if (url == "")
                     continue;
 

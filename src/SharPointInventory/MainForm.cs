@@ -516,6 +516,7 @@ namespace SharPointInventory
                     ErrorLog("Error occurred on method LoadSiteCollections - " + ex.Message);
                 }
 
+                siteCol.Dispose();
             }
 
         }
@@ -710,17 +711,14 @@ namespace SharPointInventory
                                         try
                                         {
                                             // A DataRow returns DBNull, not null, for an empty
-                                            // cell, so this check passes. Convert.ToInt32 then
-                                            // throws, the empty catch skips the rest of that row,
-                                            // and the columns that follow in that row are not
-                                            // counted. ToInt32 also throws for values above
-                                            // int.MaxValue, even though the totals are long.
-                                            if (_row["Total Hits"] != null)
-                                                uwebTotalHits += Convert.ToInt32(_row["Total Hits"]);
-                                            if (_row["Recent Month"] != null)
-                                                uwebTotalRecentMonth += Convert.ToInt32(_row["Recent Month"]);
-                                            if (_row["Most Recent Day Hits"] != null)
-                                                uwebTotalMostRecentDayHits += Convert.ToInt32(_row["Most Recent Day Hits"]);
+                                            // cell, so each check skips that cell alone. The
+                                            // values are converted to long, like the totals.
+                                            if (_row["Total Hits"] != DBNull.Value)
+                                                uwebTotalHits += Convert.ToInt64(_row["Total Hits"]);
+                                            if (_row["Recent Month"] != DBNull.Value)
+                                                uwebTotalRecentMonth += Convert.ToInt64(_row["Recent Month"]);
+                                            if (_row["Most Recent Day Hits"] != DBNull.Value)
+                                                uwebTotalMostRecentDayHits += Convert.ToInt64(_row["Most Recent Day Hits"]);
                                         }
                                         catch { }
                                     }
@@ -823,8 +821,8 @@ namespace SharPointInventory
 
 
         /// <summary>
-        /// The row is added only if every field can be read. Any failure is swallowed, so that list
-        /// is silently missing from the table, and nothing is logged. The table must already have
+        /// The row is added only if every field can be read. Any failure is logged, and that list
+        /// is missing from the table. The table must already have
         /// the four columns named below.
         /// </summary>
         private void AddRowstoListTable(SPList list, DataTable table, string webUrl)
@@ -841,9 +839,9 @@ namespace SharPointInventory
                 row["Last Item Modified Date"] = list.LastItemModifiedDate;
                 table.Rows.Add(row);
             }
-            catch
+            catch (Exception ex)
             {
-                
+                ErrorLog("Error occurred on method AddRowstoListTable - " + ex.Message);
             }
         }
     }

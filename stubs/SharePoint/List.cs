@@ -208,6 +208,8 @@ namespace Microsoft.SharePoint
         public SPWeb Web => new SPWeb(Model.WebOf(element));
 
         public SPFile File => element.Name == "file" ? new SPFile(element) : null;
+
+        public SPFolder Folder => element.Name == "folder" ? new SPFolder(element) : null;
     }
 
     public class SPField

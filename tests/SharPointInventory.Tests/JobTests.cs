@@ -207,10 +207,15 @@ namespace SharPointInventory.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N"));
             FindPagesAndFiles();
+            var pages = (System.Data.DataTable)Grid("gridCustomizedPages").DataSource;
+            var gone = pages.NewRow();
+            gone["Url"] = "http://gone/default.aspx";
+            pages.Rows.InsertAt(gone, 0);
             ((FolderBrowserDialog)Field("folderBrowserDialog1")).SelectedPath = folder;
             Press("btnBackupUnGhostedPages");
             try
             {
+                Assert.Contains("Customized pages are backed up successfully", Said);
                 Assert.Equal("root page", System.IO.File.ReadAllText(Path.Combine(folder, "test", "default.aspx")));
                 Assert.Equal("library page", System.IO.File.ReadAllText(Path.Combine(folder, "test", "lib.aspx")));
             }
@@ -260,7 +265,7 @@ namespace SharPointInventory.Tests
         {
             const string L = "http://test/sites/l";
             Start();
-            foreach (var (lockKind, read, write, status) in new[] { ("rbPreventRead", true, true, "Write Locked"), ("rbPreventWrite", false, true, "Write Locked"), ("rbNoLock", false, false, "Not Locked") })
+            foreach (var (lockKind, read, write, status) in new[] { ("rbPreventRead", true, true, "No Access to site"), ("rbPreventWrite", false, true, "Write Locked"), ("rbNoLock", false, false, "Not Locked") })
             {
                 Tick("selectLockOperation");
                 Choose("cblistSiteCollectionstoLock", L);
