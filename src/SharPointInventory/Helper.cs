@@ -284,10 +284,10 @@ namespace SharPointInventory
 
             // One row per template and site, keyed only by these two names.
             DataColumn ColumnListTemplateName = new DataColumn("Template Name");
-            DataColumn ColumnListUlr = new DataColumn("Site URL");
+            DataColumn ColumnListUrl = new DataColumn("Site URL");
 
             listTemplateInfo.Columns.Add(ColumnListTemplateName);
-            listTemplateInfo.Columns.Add(ColumnListUlr);
+            listTemplateInfo.Columns.Add(ColumnListUrl);
 
             return listTemplateInfo;
         }

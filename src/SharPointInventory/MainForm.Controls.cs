@@ -48,13 +48,13 @@ namespace SharPointInventory
                         // The lookup is by Id, so the row must come from the web application
                         // currently held in webApp.
                         SPContentDatabase contentDatabase = webApp.ContentDatabases[contentDbId];
-                        foreach (SPSite web in contentDatabase.Sites)
+                        foreach (SPSite site in contentDatabase.Sites)
                         {
                             // A site that fails while its Url is being read is logged and skipped,
                             // and the other sites are still listed.
                             try
                             {
-                                listSites.Items.Add(new System.Web.UI.WebControls.ListItem(web.Url));
+                                listSites.Items.Add(new System.Web.UI.WebControls.ListItem(site.Url));
                             }
                             catch (SPException ex)
                             {
@@ -65,7 +65,7 @@ namespace SharPointInventory
                                 ErrorLog("Error event gridDatabasesInfo_MouseClick - " + ex.Message);
                             }
 
-                            web.Dispose();
+                            site.Dispose();
                         }
                     }
                 }
@@ -584,7 +584,7 @@ namespace SharPointInventory
         {
             try
             {
-                string selecedsite = cbListSiteCollectionsforWebUsage.Text;
+                string selectedSite = cbListSiteCollectionsforWebUsage.Text;
                 uwebTotalHits = 0;
                 uwebTotalRecentMonth = 0;
                 uwebTotalMostRecentDayHits = 0;
@@ -595,11 +595,11 @@ namespace SharPointInventory
                 gridWebUsageSummary.Refresh();
                 dataGridWebUsageData.Refresh();
 
-                populateWebUsageData(selecedsite);
+                populateWebUsageData(selectedSite);
 
                 populateWebUsageSummary();
 
-                populateDailyWebUsageData(selecedsite);
+                populateDailyWebUsageData(selectedSite);
 
             }
             catch (System.Data.DataException ex)

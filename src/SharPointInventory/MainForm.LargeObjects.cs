@@ -54,14 +54,14 @@ namespace SharPointInventory {
         /// to its own report table, and progress is reported after each site collection.
         /// </summary>
         public void ProcessandPopulateLargeObjectData(Microsoft.SharePoint.Administration.SPSiteCollection Sites) {
-            string objectList = "";
+            string webUrl = "";
 
             foreach (SPSite site in Sites) {
                 try {
                     long totalRecentMonth = 0;
                     long totalHits = 0;
 
-                    long TotalrecentDayHits = 0;
+                    long totalRecentDayHits = 0;
 
                     if (chkDisplayLargeSites.Checked) {
                         int numberOfItemsInRecycleBin = 0;
@@ -155,7 +155,7 @@ namespace SharPointInventory {
                             // remaining lists in the web.
                             foreach (SPList list in web.Lists) {
                                 try {
-                                    objectList = web.Url;
+                                    webUrl = web.Url;
 
                                     if (chkDisplayUnlimitedListVersions.Checked) {
 
@@ -165,10 +165,10 @@ namespace SharPointInventory {
                                         // checkbox is ticked.
                                         if (list.EnableVersioning && list.MajorVersionLimit.Equals(0)) {
                                             if (chkIncludeHiidenLists.Checked)
-                                                AddRowstoListTable(list, tableListVersionInfo, objectList);
+                                                AddRowstoListTable(list, tableListVersionInfo, webUrl);
                                             else {
                                                 if (!list.Hidden)
-                                                    AddRowstoListTable(list, tableListVersionInfo, objectList);
+                                                    AddRowstoListTable(list, tableListVersionInfo, webUrl);
                                             }
                                         }
 
@@ -188,7 +188,7 @@ namespace SharPointInventory {
 
                                     if (chkDisplayLargeLists.Checked) {
                                         if (list.ItemCount == 0 && (chkIncludeHiddenLargeList.Checked || !list.Hidden))
-                                            AddRowstoListTable(list, tableEmptyLists, objectList);
+                                            AddRowstoListTable(list, tableEmptyLists, webUrl);
 
                                         // When the box is empty the threshold is 1999 items.
                                         // Because the comparison is >=, a list with exactly 1999
@@ -199,10 +199,10 @@ namespace SharPointInventory {
 
                                         if (list.ItemCount >= itemCountThreshold) {
                                             if (chkIncludeHiddenLargeList.Checked)
-                                                AddRowstoListTable(list, tableListLargeLists, objectList);
+                                                AddRowstoListTable(list, tableListLargeLists, webUrl);
                                             else {
                                                 if (!list.Hidden)
-                                                    AddRowstoListTable(list, tableListLargeLists, objectList);
+                                                    AddRowstoListTable(list, tableListLargeLists, webUrl);
                                             }
                                         }
                                     }
@@ -221,7 +221,7 @@ namespace SharPointInventory {
                                 foreach (DataRow row in dt.Rows) {
                                     try {
                                         if (row["Recent Month"] != DBNull.Value) totalRecentMonth += Convert.ToInt64(row["Recent Month"]);
-                                        if (row["Most Recent Day Hits"] != DBNull.Value) TotalrecentDayHits += Convert.ToInt64(row["Most Recent Day Hits"]);
+                                        if (row["Most Recent Day Hits"] != DBNull.Value) totalRecentDayHits += Convert.ToInt64(row["Most Recent Day Hits"]);
                                         if (row["Total Hits"] != DBNull.Value) totalHits += Convert.ToInt64(row["Total Hits"]);
                                     }
                                     catch { }
@@ -248,7 +248,7 @@ namespace SharPointInventory {
                     uRow = tableSiteUsage.NewRow();
                     uRow["SiteCollection URL"] = site.Url;
                     uRow["Hits"] = totalHits;
-                    uRow["RecentDayHits"] = TotalrecentDayHits;
+                    uRow["RecentDayHits"] = totalRecentDayHits;
                     uRow["Storage"] = site.Usage.Storage;
                     uRow["Bandwidth"] = site.Usage.Bandwidth;
                     uRow["DiscussionStorage"] = site.Usage.DiscussionStorage;

@@ -424,14 +424,14 @@ namespace SharPointInventory
 
                     foreach (SPSite site in siteCol)
                     {
-                        string webId = site.Url.ToString();
+                        string siteUrl = site.Url.ToString();
                         try
                         {
                             // A site is listed if it has any of the three lock states. Sites with
                             // no lock are skipped.
                             if (site.ReadLocked || site.WriteLocked || site.ReadOnly)
                             {
-                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(webId, site.Url.ToString()));
+                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
                                 cblistSiteCollectionstoLock.Update();
                             }
 
@@ -445,7 +445,7 @@ namespace SharPointInventory
                             // are not logged.
                             if (ax.Message.Contains("blocked"))
                             {
-                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(webId, webId));
+                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, siteUrl));
                                 cblistSiteCollectionstoLock.Update();
                             }
 
@@ -482,26 +482,26 @@ namespace SharPointInventory
             // Each site is added to the site list and the lock list. It is added to the web usage
             // list only when chkDisplaySiteUsage is checked at the time of the call; ticking the
             // box later does not fill that list until the lists are rebuilt.
-            foreach (SPSite siteCol in siteCollection)
+            foreach (SPSite site in siteCollection)
             {
                 try
                 {
-                    string webId = siteCol.Url.ToString();
+                    string siteUrl = site.Url.ToString();
 
                     // The display text and the value are both the site URL. Other code reads the
                     // URL back from the item, so both must stay the full URL.
-                    cbListSiteCollections.Items.Add(new System.Web.UI.WebControls.ListItem(webId, siteCol.Url.ToString()));
+                    cbListSiteCollections.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
 
                     cbListSiteCollections.Update();
 
                     if (chkDisplaySiteUsage.Checked)
                     {
-                        cbListSiteCollectionsforWebUsage.Items.Add(new System.Web.UI.WebControls.ListItem(webId, siteCol.Url.ToString()));
+                        cbListSiteCollectionsforWebUsage.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
 
                         cbListSiteCollectionsforWebUsage.Update();
                     }
 
-                    cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(webId, siteCol.Url.ToString()));
+                    cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
 
                     cblistSiteCollectionstoLock.Update();
 
@@ -516,7 +516,7 @@ namespace SharPointInventory
                     ErrorLog("Error occurred on method LoadSiteCollections - " + ex.Message);
                 }
 
-                siteCol.Dispose();
+                site.Dispose();
             }
 
         }
