@@ -434,7 +434,7 @@ namespace SharPointInventory
             // Rounds to two decimals and then to a whole number. Convert.ToInt64 on a decimal
             // rounds halves to even, so 1.5 MB (1572864 bytes) gives 2, while 2.5 MB gives 2 as
             // well. Anything under 0.5 MB becomes 0.
-            decimal tempData = decimal.Divide(Convert.ToInt64(bytes), 1048576);
+            decimal tempData = decimal.Divide(bytes, 1048576);
             long megaBytes = Convert.ToInt64(decimal.Round(tempData, 2));
             return megaBytes;
         }

@@ -44,7 +44,6 @@ namespace SharPointInventory
                         // The Guid constructor throws a FormatException if the cell text is not a
                         // valid Guid. The outer catch then shows that error to the user.
                         Guid contentDbId = new Guid(contentDatabaseId);
-                        SPContentDatabaseCollection dbContentCollection = webApp.ContentDatabases;
                         // The lookup is by Id, so the row must come from the web application
                         // currently held in webApp.
                         SPContentDatabase contentDatabase = webApp.ContentDatabases[contentDbId];
@@ -627,71 +626,68 @@ namespace SharPointInventory
             try
             {
 
-                // The delegate is always null at this point, so it is built every time the button
-                // is clicked.
-                if (myDelegateRun == null)
-                    myDelegateRun = delegate
+                myDelegateRun = delegate
+                {
+                    bool logmessage = false;
+                    // When nothing is selected, no site is touched and no message is shown.
+                    if (cblistSiteCollectionstoLock.SelectedItem != null)
                     {
-                        bool logmessage = false;
-                        // When nothing is selected, no site is touched and no message is shown.
-                        if (cblistSiteCollectionstoLock.SelectedItem != null)
+
+                        foreach (System.Web.UI.WebControls.ListItem sitecoll in cblistSiteCollectionstoLock.SelectedItems)
                         {
-
-                            foreach (System.Web.UI.WebControls.ListItem sitecoll in cblistSiteCollectionstoLock.SelectedItems)
+                            string url = sitecoll.Text;
+                            using (SPSite site = new SPSite(url))
                             {
-                                string url = sitecoll.Text;
-                                using (SPSite site = new SPSite(url))
+
+                                try
                                 {
+                                    site.AllowUnsafeUpdates = true;
 
-                                    try
+                                    if (rbPreventRead.Checked)
                                     {
-                                        site.AllowUnsafeUpdates = true;
 
-                                        if (rbPreventRead.Checked)
-                                        {
-
-                                            site.ReadLocked = true;
-                                            site.WriteLocked = true;
-                                            site.LockIssue = txtLockComment.Text;
-                                            logmessage = true;
-                                        }
-
-                                        if (rbPreventWrite.Checked)
-                                        {
-
-                                            site.ReadLocked = false;
-                                            site.WriteLocked = true;
-                                            site.LockIssue = txtLockComment.Text;
-                                            logmessage = true;
-                                        }
-
-                                        if (rbNoLock.Checked)
-                                        {
-
-                                            site.ReadLocked = false;
-                                            site.WriteLocked = false;
-                                            site.LockIssue = txtLockComment.Text;
-                                            logmessage = true;
-
-                                        }
+                                        site.ReadLocked = true;
+                                        site.WriteLocked = true;
+                                        site.LockIssue = txtLockComment.Text;
+                                        logmessage = true;
                                     }
-                                    catch (SPException ex)
+
+                                    if (rbPreventWrite.Checked)
                                     {
-                                        ErrorLog("Error Module btnLockSites_Click - " + ex.Message);
-                                        MessageBox.Show("Error occurred - " + ex.Message);
+
+                                        site.ReadLocked = false;
+                                        site.WriteLocked = true;
+                                        site.LockIssue = txtLockComment.Text;
+                                        logmessage = true;
                                     }
-                                    catch (Exception ex)
+
+                                    if (rbNoLock.Checked)
                                     {
-                                        ErrorLog("Error Module btnLockSites_Click - " + ex.Message);
-                                        MessageBox.Show("Error occurred - " + ex.Message);
+
+                                        site.ReadLocked = false;
+                                        site.WriteLocked = false;
+                                        site.LockIssue = txtLockComment.Text;
+                                        logmessage = true;
+
                                     }
+                                }
+                                catch (SPException ex)
+                                {
+                                    ErrorLog("Error Module btnLockSites_Click - " + ex.Message);
+                                    MessageBox.Show("Error occurred - " + ex.Message);
+                                }
+                                catch (Exception ex)
+                                {
+                                    ErrorLog("Error Module btnLockSites_Click - " + ex.Message);
+                                    MessageBox.Show("Error occurred - " + ex.Message);
                                 }
                             }
                         }
-                        // logmessage is set if any option applied to any site, even when other
-                        // sites failed.
-                        if (logmessage) MessageBox.Show("Selected sites are blocked successfully");
-                    };
+                    }
+                    // logmessage is set if any option applied to any site, even when other
+                    // sites failed.
+                    if (logmessage) MessageBox.Show("Selected sites are blocked successfully");
+                };
 
 
                 SPSecurity.RunWithElevatedPrivileges(myDelegateRun);

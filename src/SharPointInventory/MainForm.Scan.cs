@@ -13,7 +13,6 @@ using Microsoft.SharePoint.Administration;
 using System.Security;
 using Microsoft.SharePoint;
 using System.Text.RegularExpressions;
-using SharPointInventory;
 
 namespace SharPointInventory
 {
@@ -35,7 +34,7 @@ namespace SharPointInventory
                 tableCheckedOutDocs = null;
                 dataGridCheckedOutDocs.DataSource = null;
                 tableCheckedOutDocs = helper.CreateTabletoStoreCheckedOutDocs();
-                if (elevatedHelper == null) elevatedHelper = delegate
+                elevatedHelper = delegate
                 {
                     foreach (SPSite site in webApp.Sites)
                     {
@@ -890,13 +889,12 @@ namespace SharPointInventory
                             // culture.
                             foreach (SPWebTemplate template in webApp.GetWebTemplates(site.RootWeb.UICultureInfo.LCID))
                             {
-                                SPWebTemplate instance = template;
                                 // Only custom templates whose LCID is not 1033 are recorded.
-                                if (instance.LcidId != 1033 && instance.IsCustomTemplate)
+                                if (template.LcidId != 1033 && template.IsCustomTemplate)
                                 {
                                     DataRow row2 = tableSiteSolutions.NewRow();
                                     row2["Site URL"] = site.Url;
-                                    row2["Solution Title"] = instance.Title.ToString() + "#" + instance.LcidId.ToString();
+                                    row2["Solution Title"] = template.Title + "#" + template.LcidId.ToString();
                                     row2["Is Installed"] = true;
                                     tableSiteSolutions.Rows.Add(row2);
                                 }
@@ -1058,7 +1056,7 @@ namespace SharPointInventory
                                 // The per-web figures are set once before the list loop. They are
                                 // set again after the loop, once DocumentSizeInKB has collected
                                 // document sizes.
-                                portalstatrow.SizeInMB = (double)((double)(double)portalstatrow.SizeInKB / 1024);
+                                portalstatrow.SizeInMB = (double)portalstatrow.SizeInKB / 1024;
                                 portalstatrow.DocumentSizeInMB = (portalstatrow.DocumentSizeInKB / 1024);
 
                                 foreach (SPList list in web.Lists)
@@ -1104,8 +1102,7 @@ namespace SharPointInventory
                                                     try
                                                     {
 
-                                                        item = docitem;
-                                                        string fileSize = (string)item["File_x0020_Size"];
+                                                        string fileSize = (string)docitem["File_x0020_Size"];
                                                         if (fileSize != null)
                                                         {
                                                             double x = Convert.ToDouble(fileSize) / 1024;
@@ -1115,7 +1112,7 @@ namespace SharPointInventory
                                                             // (0.59) rounds to 1, passes the check, and stays
                                                             // 0.59.
                                                             if (Convert.ToInt32(x) < 1) x = 1; //Docs < 1 K counted as 1K
-                                                            portalstatrow.DocumentSizeInKB += (double)x;
+                                                            portalstatrow.DocumentSizeInKB += x;
                                                         }
                                                     }
                                                     catch (Exception ex)
@@ -1204,7 +1201,7 @@ namespace SharPointInventory
                                                                             // KB are counted as 1, and anything that rounds to 1
                                                                             // or more keeps its fractional size.
                                                                             if (Convert.ToInt32(y) < 1) y = 1; //Docs < 1 K counted as 1K
-                                                                            FolderSize += (double)y;
+                                                                            FolderSize += y;
                                                                         }
 
                                                                         // Every item in the page is counted, including those
@@ -1229,8 +1226,8 @@ namespace SharPointInventory
                                                                 #region Find Large Folders
 
                                                                 DataRow sfrow = tableLargeSharePointStorageInfo.NewRow();
-                                                                sfrow["Site Collection URL"] = (string)site.Url;
-                                                                sfrow["Web URL"] = (string)web.Url;
+                                                                sfrow["Site Collection URL"] = site.Url;
+                                                                sfrow["Web URL"] = web.Url;
 
                                                                 sfrow["List/Library Name"] = list.Title;
                                                                 sfrow["List/Library URL"] = list.DefaultViewUrl;
@@ -1284,7 +1281,7 @@ namespace SharPointInventory
                                 }
                                 // The totals are recomputed after all lists are processed, so the
                                 // saved row includes the sizes added inside the loop.
-                                portalstatrow.SizeInMB = (double)(((double)(double)portalstatrow.SizeInKB / 1024));
+                                portalstatrow.SizeInMB = (double)portalstatrow.SizeInKB / 1024;
                                 portalstatrow.DocumentSizeInMB = (portalstatrow.DocumentSizeInKB / 1024);
                                 portalstatrow.NumItems = itemCount;
                                 portalstatrow.AddRowtoTable();

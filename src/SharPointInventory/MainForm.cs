@@ -40,7 +40,6 @@ namespace SharPointInventory
         DataTable tableListTemplates;
         DataTable tableSiteUsage;
         DataTable tableLargeSharePointStorageInfo;
-        SPListItem item;
         DataColumn colUSite;
         DataColumn colUDiscussionStorage;
         DataColumn colUHits;
@@ -424,14 +423,14 @@ namespace SharPointInventory
 
                     foreach (SPSite site in siteCol)
                     {
-                        string siteUrl = site.Url.ToString();
+                        string siteUrl = site.Url;
                         try
                         {
                             // A site is listed if it has any of the three lock states. Sites with
                             // no lock are skipped.
                             if (site.ReadLocked || site.WriteLocked || site.ReadOnly)
                             {
-                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
+                                cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, siteUrl));
                                 cblistSiteCollectionstoLock.Update();
                             }
 
@@ -486,22 +485,22 @@ namespace SharPointInventory
             {
                 try
                 {
-                    string siteUrl = site.Url.ToString();
+                    string siteUrl = site.Url;
 
                     // The display text and the value are both the site URL. Other code reads the
                     // URL back from the item, so both must stay the full URL.
-                    cbListSiteCollections.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
+                    cbListSiteCollections.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, siteUrl));
 
                     cbListSiteCollections.Update();
 
                     if (chkDisplaySiteUsage.Checked)
                     {
-                        cbListSiteCollectionsforWebUsage.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
+                        cbListSiteCollectionsforWebUsage.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, siteUrl));
 
                         cbListSiteCollectionsforWebUsage.Update();
                     }
 
-                    cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, site.Url.ToString()));
+                    cblistSiteCollectionstoLock.Items.Add(new System.Web.UI.WebControls.ListItem(siteUrl, siteUrl));
 
                     cblistSiteCollectionstoLock.Update();
 
